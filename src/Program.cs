@@ -19,6 +19,8 @@ namespace seriazizatsiya
             fs.Seek(0, SeekOrigin.Begin);
             Car newCar = (Car)serializer.ReadObject(fs);
             Console.WriteLine(newCar);
+            new HumanPrinter().Show(new IHuman[] { new Employee { FirstName = "Ivan", LastName = "Petrov" },
+                new Student { FirstName = "Anna", LastName = "Smirnova" } });
             Console.ReadLine();
         }
     }
