@@ -12,13 +12,15 @@ namespace seriazizatsiya
             DataContractSerializer serializer = new DataContractSerializer(typeof(Car));
 
             // Create empties any existing car.dat before writing.
-            FileStream fs = new FileStream("car.dat", FileMode.Create, FileAccess.ReadWrite);
-            serializer.WriteObject(fs, car);
-            // Writing leaves the position at the end, so reading would find nothing without
-            // returning to the start.
-            fs.Seek(0, SeekOrigin.Begin);
-            Car newCar = (Car)serializer.ReadObject(fs);
-            Console.WriteLine(newCar);
+            using (FileStream fs = new FileStream("car.dat", FileMode.Create, FileAccess.ReadWrite))
+            {
+                serializer.WriteObject(fs, car);
+                // Writing leaves the position at the end, so reading would find nothing without
+                // returning to the start.
+                fs.Seek(0, SeekOrigin.Begin);
+                Car newCar = (Car)serializer.ReadObject(fs);
+                Console.WriteLine(newCar);
+            }
             new HumanPrinter().Show(new IHuman[] { new Employee { FirstName = "Ivan", LastName = "Petrov" },
                 new Student { FirstName = "Anna", LastName = "Smirnova" } });
             Console.ReadLine();
