@@ -7,9 +7,9 @@ namespace seriazizatsiya
     /// </summary>
     class HumanPrinter
     {
-        public void Show(IHuman[] h)
+        public void Show(IHuman[] humans)
         {
-            foreach(IHuman item in h)
+            foreach(IHuman item in humans)
             {
                 string firstName = item.FirstName;
                 string lastName = item.LastName;
